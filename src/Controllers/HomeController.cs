@@ -15,12 +15,12 @@ namespace Sample.Controllers
         public JsonResult GetInstalacionesTreeView(int idInstalacion)
         {
 
-            List<TreeEntry> news = new List<TreeEntry>();
+            List<TreeEntry> entries = new List<TreeEntry>();
 
 
                 // The root must precede its children so the parent Id exists when the client
                 // builds the tree.
-                news.Add(new TreeEntry()
+                entries.Add(new TreeEntry()
                 {
                     Expanded = true,
                     HasChild = true,
@@ -32,7 +32,7 @@ namespace Sample.Controllers
                     Name = @"Padre"
                 });
 
-                news.Add(new TreeEntry()
+                entries.Add(new TreeEntry()
                 {
                     Expanded = true,
                     HasChild = true,
@@ -47,7 +47,7 @@ namespace Sample.Controllers
 
                 // Ids 3 and 4 differ from Id 2 only in IsParado, giving one running and two
                 // stopped equipment nodes under Id 1.
-                news.Add(new TreeEntry()
+                entries.Add(new TreeEntry()
                 {
                     Expanded = true,
                     HasChild = true,
@@ -60,7 +60,7 @@ namespace Sample.Controllers
                     ParentId = 1
                 });
 
-                news.Add(new TreeEntry()
+                entries.Add(new TreeEntry()
                 {
                     Expanded = true,
                     HasChild = true,
@@ -76,7 +76,7 @@ namespace Sample.Controllers
 
 
             // AllowGet is required because MVC rejects JSON results on GET requests without it.
-            return Json(news, JsonRequestBehavior.AllowGet);
+            return Json(entries, JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult Index()
